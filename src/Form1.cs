@@ -125,14 +125,14 @@ namespace ttest_rel_CI
             int i, j;
 
             textBoxLst.Clear();
-            textBoxLst.Text = "\r第１変数 = " + textBoxXLabel.Text +
-                "\r第２変数 = " + textBoxYLabel.Text + "\r" +
-                "\rData =\r";
+            textBoxLst.Text = "\r\n第１変数 = " + textBoxXLabel.Text +
+                "\r\n第２変数 = " + textBoxYLabel.Text + "\r\n" +
+                "\r\nData =\r\n";
 
             for (i = 0; i < dataGridView1.RowCount; i++)
             {
                 j = i + 1;
-                textBoxLst.Text = textBoxLst.Text + "\r" + j.ToString() + ":   " + dataGridView1.Rows[i].Cells[0].Value +
+                textBoxLst.Text = textBoxLst.Text + "\r\n" + j.ToString() + ":   " + dataGridView1.Rows[i].Cells[0].Value +
                     "   " + dataGridView1.Rows[i].Cells[1].Value;
             }
 
