@@ -116,6 +116,10 @@ namespace ttest_rel_CI
             }
             catch (Exception ex)
             {
+                if (sr != null)
+                {
+                    sr.Close();
+                }
                 MessageBox.Show(ex.ToString());
             }
         }
@@ -165,6 +169,7 @@ namespace ttest_rel_CI
             {
                 e.Graphics.DrawString(textBoxLst.Lines[ppos + n], font, System.Drawing.Brushes.Black, nLeftX, nTopY + n * 20);
             }
+            font.Dispose();
 
             // ppos carries the next unprinted line across calls; buttonPrint keeps calling Print
             // until it reaches the end of textBoxLst.
@@ -230,7 +235,18 @@ namespace ttest_rel_CI
             }
             catch (Exception ex)
             {
-                ;
+                if (sw != null)
+                {
+                    // Closing after a failed write raises the same error again; it is shown below.
+                    try
+                    {
+                        sw.Close();
+                    }
+                    catch (Exception)
+                    {
+                    }
+                }
+                MessageBox.Show(ex.ToString());
             }
         }
 
@@ -273,7 +289,15 @@ namespace ttest_rel_CI
                 return;
             }
             OutFile = saveFileDialog1.FileName;
-            sw = new System.IO.StreamWriter(OutFile, false, System.Text.Encoding.GetEncoding("shift-jis"));
+            try
+            {
+                sw = new System.IO.StreamWriter(OutFile, false, System.Text.Encoding.GetEncoding("shift-jis"));
+            }
+            catch (Exception ex2)
+            {
+                MessageBox.Show(ex2.ToString());
+                return;
+            }
             sw.WriteLine();
             sw.WriteLine("第１変数 ==> " + textBoxXLabel.Text);
             sw.WriteLine("第２変数 ==> " + textBoxYLabel.Text);

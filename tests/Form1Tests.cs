@@ -130,6 +130,9 @@ namespace ttest_rel_CI
                 var seen = Click(form, "buttonSave", path);
                 Assert.Equal(new[] { "身長", "体重", "2", "170.5", "60", "165", "55.5" }, File.ReadAllLines(path, ShiftJis));
                 Assert.Contains(path + " was saved.", seen);
+
+                seen = Click(form, "buttonSave", "/nonexistent/data.txt");
+                Assert.Contains(seen, s => s.Contains("DirectoryNotFoundException"));
             }
         }
 
@@ -174,6 +177,9 @@ namespace ttest_rel_CI
                 Assert.Contains("t = 5.19615     自由度 = 2", lines);
                 Assert.Contains("95% 信頼区間 = [0.51586, 5.48414]", lines);
                 Assert.Contains(seen, s => s.Contains(path));
+
+                seen = Click(form, "buttonCalc", "/nonexistent/result.txt");
+                Assert.Contains(seen, s => s.Contains("DirectoryNotFoundException"));
             }
         }
 
