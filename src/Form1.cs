@@ -258,7 +258,6 @@ namespace ttest_rel_CI
             double[] xx, yy;
             double sddx, sddy, sdx, sdy, se;
             double c, sym, ss, St;
-            Exception ex = null;
             string OutFile = null;
 
             n = dataGridView1.RowCount;
@@ -274,9 +273,8 @@ namespace ttest_rel_CI
                     yy[i] = double.Parse(dataGridView1.Rows[i].Cells[0].Value.ToString());
                     xx[i] = double.Parse(dataGridView1.Rows[i].Cells[1].Value.ToString());
                 }
-                catch (Exception ex2)
+                catch (Exception ex)
                 {
-                    ex = ex2;
                     MessageBox.Show("入力データエラー...data[" + (i + 1).ToString() + "]: " + ex.ToString());
                     return;
                 }
@@ -293,9 +291,9 @@ namespace ttest_rel_CI
             {
                 sw = new System.IO.StreamWriter(OutFile, false, System.Text.Encoding.GetEncoding("shift-jis"));
             }
-            catch (Exception ex2)
+            catch (Exception ex)
             {
-                MessageBox.Show(ex2.ToString());
+                MessageBox.Show(ex.ToString());
                 return;
             }
             sw.WriteLine();
