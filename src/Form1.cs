@@ -19,9 +19,7 @@ namespace ttest_rel_CI
 
         private double sqr(double x)
         {
-            double tmp;
-            tmp = x * x;
-            return (tmp);
+            return x * x;
         }
 
         private void Form1_Load(object sender, EventArgs e)
