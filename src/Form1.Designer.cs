@@ -53,12 +53,7 @@ namespace ttest_rel_CI
 		{
 			if (components != null)
 			{
-				System.IDisposable tempVar = components;
-				if (tempVar != null)
-				{
-					tempVar.Dispose();
-
-				}
+				components.Dispose();
 			}
 
 		}
