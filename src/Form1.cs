@@ -312,8 +312,8 @@ namespace ttest_rel_CI
                 sysum += xx[i];
             }	// END OF for (i = 0; i < n; i++)
             // An empty grid cannot reach here, because the grid always keeps one row.
-            sxsum /= (double)n;
-            sysum /= (double)n;
+            sxsum /= n;
+            sysum /= n;
             // 分散，標準偏差
             sddx = 0.0;
             sddy = 0.0;
@@ -323,26 +323,26 @@ namespace ttest_rel_CI
                 sddy += sqr(xx[i] - sysum);
             }	// END OF for (i = 0; i < n; i++)
             // Population form (divide by n); the unbiased forms below divide by n-1 instead.
-            sdx = Math.Sqrt(sddx / (double)(n));
-            sdy = Math.Sqrt(sddy / (double)(n));
+            sdx = Math.Sqrt(sddx / n);
+            sdy = Math.Sqrt(sddy / n);
             sw.WriteLine();
             sw.WriteLine("Xの平均     = " + sxsum.ToString("F5"));
-            sw.WriteLine("Xの分散     = " + (sddx / (double)(n)).ToString("F5"));
+            sw.WriteLine("Xの分散     = " + (sddx / n).ToString("F5"));
             sw.WriteLine("Xの標準偏差 = " + sdx.ToString("F5"));
-            sw.WriteLine("Xの不偏分散 = " + (sddx / (double)(n - 1)).ToString("F5"));
-            sw.WriteLine("Xの不偏分散の平方根 = " + Math.Sqrt(sddx / (double)(n - 1.0)).ToString("F5"));
+            sw.WriteLine("Xの不偏分散 = " + (sddx / (n - 1)).ToString("F5"));
+            sw.WriteLine("Xの不偏分散の平方根 = " + Math.Sqrt(sddx / (n - 1.0)).ToString("F5"));
             sw.WriteLine("Yの平均     = " + sysum.ToString("F5"));
-            sw.WriteLine("Yの分散     = " + (sddy / (double)(n)).ToString("F5"));
+            sw.WriteLine("Yの分散     = " + (sddy / n).ToString("F5"));
             sw.WriteLine("Yの標準偏差 = " + sdy.ToString("F5"));
-            sw.WriteLine("Yの不偏分散 = " + (sddy / (double)(n - 1)).ToString("F5"));
-            sw.WriteLine("Yの不偏分散の平方根 = " + Math.Sqrt(sddy / (double)(n - 1.0)).ToString("F5"));
+            sw.WriteLine("Yの不偏分散 = " + (sddy / (n - 1)).ToString("F5"));
+            sw.WriteLine("Yの不偏分散の平方根 = " + Math.Sqrt(sddy / (n - 1.0)).ToString("F5"));
             // 差
             sxsum = 0.0;
             for (i = 0; i < n; i++)
             {
                 sxsum = sxsum + (yy[i] - xx[i]);
             }	// END OF for (i = 0; i < n; i++)
-            sym = sxsum / (double)(n);
+            sym = sxsum / n;
             sw.WriteLine();
             sw.WriteLine("差の平均    = " + sym.ToString("F5"));
             // sxsum is reused here as the sum of squared deviations of the differences.
@@ -351,12 +351,12 @@ namespace ttest_rel_CI
             {
                 sxsum = sxsum + sqr(yy[i] - xx[i] - sym);
             }	// END OF for (i = 0; i < n; i++)
-            ss = Math.Sqrt(sxsum / (double)(n));
+            ss = Math.Sqrt(sxsum / n);
             // Paired t: mean difference over its standard error. ss divides by n, so ss/sqrt(n-1)
             // equals the sample standard deviation over sqrt(n). E.g. differences 1,2,3: sym=2,
             // ss=sqrt(2/3)≈0.8165, se=2/(0.8165/1.4142)≈3.464. Zero spread gives division by zero;
             // n=1 gives 0/0.
-            se = sym / (ss / Math.Sqrt((double)(n - 1.0)));
+            se = sym / (ss / Math.Sqrt(n - 1.0));
             sw.WriteLine();
             sw.WriteLine("t = " + se.ToString("F5") + "     自由度 = " + (n - 1).ToString());
             // DegreesOfFreedom is set on the type itself, so it must be assigned before InverseCdf
@@ -365,7 +365,7 @@ namespace ttest_rel_CI
             c = TDistribution.InverseCdf(0.975);
             // Half-width of the 95% interval: the two-sided 0.975 quantile of t with n-1 degrees
             // of freedom times the standard error from above.
-            St = c * ss / Math.Sqrt((double)(n - 1.0));
+            St = c * ss / Math.Sqrt(n - 1.0);
             sw.WriteLine();
             sw.WriteLine("95% 信頼区間 = [" + (sym - St).ToString("F5") + ", " + (sym + St)
                 .ToString("F5") + "]");
