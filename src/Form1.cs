@@ -254,7 +254,7 @@ namespace ttest_rel_CI
             double sxsum, sysum;
             int n, i;
             double[] xx, yy;
-            double sddx, sddy, sdx, sdy, se;
+            double sddx, sddy, sdx, sdy, t;
             double c, sym, ss, St;
             string OutFile = null;
 
@@ -265,11 +265,11 @@ namespace ttest_rel_CI
             {
                 try
                 {
-                    // Grid column 0 ("X =") goes into yy and column 1 ("Y =") into xx; the X
-                    // statistics below use yy, and the difference is always column 0 minus column
+                    // Grid column 0 ("X =") goes into xx and column 1 ("Y =") into yy; the X
+                    // statistics below use xx, and the difference is always column 0 minus column
                     // 1.
-                    yy[i] = double.Parse(dataGridView1.Rows[i].Cells[0].Value.ToString());
-                    xx[i] = double.Parse(dataGridView1.Rows[i].Cells[1].Value.ToString());
+                    xx[i] = double.Parse(dataGridView1.Rows[i].Cells[0].Value.ToString());
+                    yy[i] = double.Parse(dataGridView1.Rows[i].Cells[1].Value.ToString());
                 }
                 catch (Exception ex)
                 {
@@ -301,15 +301,15 @@ namespace ttest_rel_CI
             sw.WriteLine("データ =");
             for (i = 0; i < n; i++)
             {
-                sw.WriteLine("     x[" + (i + 1).ToString() + "] = " + yy[i].ToString("F3") + "   y[" + (i + 1).ToString() + "] = " + xx[i].ToString("F3"));
+                sw.WriteLine("     x[" + (i + 1).ToString() + "] = " + xx[i].ToString("F3") + "   y[" + (i + 1).ToString() + "] = " + yy[i].ToString("F3"));
             }	// END OF for (i = 0; i < n; i++)
             // 平均値
             sxsum = 0.0;
             sysum = 0.0;
             for (i = 0; i < n; i++)
             {
-                sxsum += yy[i];
-                sysum += xx[i];
+                sxsum += xx[i];
+                sysum += yy[i];
             }	// END OF for (i = 0; i < n; i++)
             // An empty grid cannot reach here, because the grid always keeps one row.
             sxsum /= n;
@@ -319,8 +319,8 @@ namespace ttest_rel_CI
             sddy = 0.0;
             for (i = 0; i < n; i++)
             {
-                sddx += sqr(yy[i] - sxsum);
-                sddy += sqr(xx[i] - sysum);
+                sddx += sqr(xx[i] - sxsum);
+                sddy += sqr(yy[i] - sysum);
             }	// END OF for (i = 0; i < n; i++)
             // Population form (divide by n); the unbiased forms below divide by n-1 instead.
             sdx = Math.Sqrt(sddx / n);
@@ -340,7 +340,7 @@ namespace ttest_rel_CI
             sxsum = 0.0;
             for (i = 0; i < n; i++)
             {
-                sxsum = sxsum + (yy[i] - xx[i]);
+                sxsum = sxsum + (xx[i] - yy[i]);
             }	// END OF for (i = 0; i < n; i++)
             sym = sxsum / n;
             sw.WriteLine();
@@ -349,16 +349,16 @@ namespace ttest_rel_CI
             sxsum = 0.0;
             for (i = 0; i < n; i++)
             {
-                sxsum = sxsum + sqr(yy[i] - xx[i] - sym);
+                sxsum = sxsum + sqr(xx[i] - yy[i] - sym);
             }	// END OF for (i = 0; i < n; i++)
             ss = Math.Sqrt(sxsum / n);
             // Paired t: mean difference over its standard error. ss divides by n, so ss/sqrt(n-1)
             // equals the sample standard deviation over sqrt(n). E.g. differences 1,2,3: sym=2,
-            // ss=sqrt(2/3)≈0.8165, se=2/(0.8165/1.4142)≈3.464. Zero spread gives division by zero;
+            // ss=sqrt(2/3)≈0.8165, t=2/(0.8165/1.4142)≈3.464. Zero spread gives division by zero;
             // n=1 gives 0/0.
-            se = sym / (ss / Math.Sqrt(n - 1.0));
+            t = sym / (ss / Math.Sqrt(n - 1.0));
             sw.WriteLine();
-            sw.WriteLine("t = " + se.ToString("F5") + "     自由度 = " + (n - 1).ToString());
+            sw.WriteLine("t = " + t.ToString("F5") + "     自由度 = " + (n - 1).ToString());
             // DegreesOfFreedom is set on the type itself, so it must be assigned before InverseCdf
             // every time.
             TDistribution.DegreesOfFreedom = n - 1;
